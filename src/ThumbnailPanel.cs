@@ -32,7 +32,7 @@ namespace TiffViewer {
         public void SetDocument(TiffDocument data) {
             tiffData = data;
             // イメージリストクリア
-            this.m_ListView.Items.Clear();
+            this.m_ListView.VirtualListSize = 0;
             // 画像もクリア
             this.m_ImageList.Images.Clear();
             // dict maps page index to image list index. It is cleared together with the image list
