@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TiffViewer.Tests {
+    public class MainFormTests : IDisposable {
+        private readonly MainForm form = new MainForm();
+        private readonly PictureBox picture;
+        private readonly ListView list;
+
+        public MainFormTests() {
+            this.form.Show();
+            this.picture = (PictureBox)this.form.Controls.OfType<PanImageViewer>().Single().Controls[0];
+            this.list = (ListView)this.form.Controls.OfType<ThumbnailPanel>().Single().Controls[0];
+        }
+
+        public void Dispose() {
+            this.form.Dispose();
+        }
+
+        [Fact]
+        public void OpenFileShowsFirstPageFittedAndOneThumbnailPerPage() {
+            this.form.OpenFile("pages.tif");
+            Assert.Equal(new[] { "Page 1", "Page 2", "Page 3" },
+                         Enumerable.Range(0, this.list.VirtualListSize).Select(i => this.list.Items[i].Text));
+            // Page 1 is 160x80: the view's width limits it when the view is less than twice as high.
+            Size size = this.picture.Size;
+            double rate = Math.Min(size.Width / 160.0, size.Height / 80.0);
+            Assert.Equal(new Size((int)(160 * rate), (int)(80 * rate)), this.picture.Image.Size);
+        }
+
+        [Fact]
+        public void FileThatIsNotAnImageThrowsAndKeepsTheOpenDocument() {
+            this.form.OpenFile("pages.tif");
+            Image shown = this.picture.Image;
+            string text = Path.GetTempFileName();
+            File.WriteAllText(text, "not an image");
+            Assert.ThrowsAny<Exception>(() => this.form.OpenFile(text));
+            File.Delete(text);
+            Assert.Same(shown, this.picture.Image);
+            Assert.Equal(3, this.list.VirtualListSize);
+        }
+
+        [Fact]
+        public void DragOffsetsAddUp() {
+            this.form.OpenFile("pages.tif");
+            this.Mouse("OnMouseDown", 10, 10);
+            this.Mouse("OnMouseUp", 40, 25);
+            this.Mouse("OnMouseDown", 0, 0);
+            this.Mouse("OnMouseUp", 5, 5);
+            this.Mouse("OnMouseDown", 0, 0);
+            this.Mouse("OnMouseMove", 0, 0);
+            // The page is drawn at (30,15) + (5,5); the scaled page's edge pixels are blended.
+            Bitmap canvas = (Bitmap)this.picture.Image;
+            Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(45, 30).ToArgb());
+            Assert.Equal(0, canvas.GetPixel(34, 30).A);
+            Assert.Equal(0, canvas.GetPixel(45, 19).A);
+        }
+
+        private void Mouse(string handler, int x, int y) {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(this.picture, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+    }
+}
