@@ -134,6 +134,10 @@ namespace TiffViewerLib{
         /// <summary>
         /// イメージ画面に合わせる
         /// </summary>
-        FitImage
+        FitImage,
+        /// <summary>
+        /// 指定したズーム率で表示する
+        /// </summary>
+        ZoomRate
     }
 }
