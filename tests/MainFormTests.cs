@@ -11,11 +11,14 @@ namespace TiffViewer.Tests {
         private readonly MainForm form = new MainForm();
         private readonly PictureBox picture;
         private readonly ListView list;
+        private readonly ToolStrip toolStrip;
 
         public MainFormTests() {
             this.form.Show();
             this.picture = (PictureBox)this.form.Controls.OfType<PanImageViewer>().Single().Controls[0];
             this.list = (ListView)this.form.Controls.OfType<ThumbnailPanel>().Single().Controls[0];
+            this.toolStrip = this.form.Controls.OfType<ToolStrip>().Single();
+            this.form.OpenFile("pages.tif");
         }
 
         public void Dispose() {
@@ -24,7 +27,6 @@ namespace TiffViewer.Tests {
 
         [Fact]
         public void OpenFileShowsFirstPageFittedAndOneThumbnailPerPage() {
-            this.form.OpenFile("pages.tif");
             Assert.Equal(new[] { "Page 1", "Page 2", "Page 3" },
                          Enumerable.Range(0, this.list.VirtualListSize).Select(i => this.list.Items[i].Text));
             // Page 1 is 160x80: the view's width limits it when the view is less than twice as high.
@@ -35,7 +37,6 @@ namespace TiffViewer.Tests {
 
         [Fact]
         public void FileThatIsNotAnImageThrowsAndKeepsTheOpenDocument() {
-            this.form.OpenFile("pages.tif");
             Image shown = this.picture.Image;
             string text = Path.GetTempFileName();
             File.WriteAllText(text, "not an image");
@@ -47,7 +48,6 @@ namespace TiffViewer.Tests {
 
         [Fact]
         public void DragOffsetsAddUp() {
-            this.form.OpenFile("pages.tif");
             this.Mouse("OnMouseDown", 10, 10);
             this.Mouse("OnMouseUp", 40, 25);
             this.Mouse("OnMouseDown", 0, 0);
@@ -59,6 +59,56 @@ namespace TiffViewer.Tests {
             Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(45, 30).ToArgb());
             Assert.Equal(0, canvas.GetPixel(34, 30).A);
             Assert.Equal(0, canvas.GetPixel(45, 19).A);
+        }
+
+        [Fact]
+        public void ChoosingAThumbnailShowsThatPage() {
+            this.list.Items[2].Selected = true;
+            Assert.Equal(Color.Green.ToArgb(), this.CentreOfPage());
+        }
+
+        [Fact]
+        public void PagingStopsAtBothEndsAndSelectsTheThumbnail() {
+            this.Click("m_PreviousButton");
+            this.AssertPage(0, Color.Red);
+            this.Click("m_NextButton");
+            this.AssertPage(1, Color.Blue);
+            this.Click("m_LastButton");
+            this.AssertPage(2, Color.Green);
+            this.Click("m_NextButton");
+            this.AssertPage(2, Color.Green);
+            this.Click("m_FirstButton");
+            this.AssertPage(0, Color.Red);
+        }
+
+        [Fact]
+        public void FitWidthFitsAgainAfterAZoomRate() {
+            this.Click("m_LastButton");
+            this.Click("m_Zoom200MenuItem");
+            this.Click("m_FitWidthButton");
+            Assert.Equal(this.picture.Width, this.picture.Image.Width);
+        }
+
+        [Fact]
+        public void ZoomRateDrawsThePageAtThatRate() {
+            this.Click("m_Zoom200MenuItem");
+            Assert.Equal(new Size(320, 160), this.picture.Image.Size);
+        }
+
+        private void AssertPage(int pageNo, Color colour) {
+            Assert.Equal(colour.ToArgb(), this.CentreOfPage());
+            Assert.Equal(new[] { pageNo }, this.list.SelectedIndices.Cast<int>());
+        }
+
+        private int CentreOfPage() {
+            Bitmap page = (Bitmap)this.picture.Image;
+            return page.GetPixel(page.Width / 2, page.Height / 2).ToArgb();
+        }
+
+        private void Click(string name) {
+            ToolStripItem item = this.toolStrip.Items[name]
+                ?? ((ToolStripDropDownButton)this.toolStrip.Items["m_ZoomRateButton"]).DropDownItems[name];
+            item.PerformClick();
         }
 
         private void Mouse(string handler, int x, int y) {

@@ -17,6 +17,22 @@ namespace TiffViewer.Tests {
         }
 
         [Fact]
+        public void FitWidthScalesToTheViewerWidth() {
+            this.document.SetCurrentPage(2);
+            this.document.SetZoomMode(ZoomMode.FitWidth);
+            Assert.Equal(new Size(400, 1200), this.document.GetScaledBitmap(new Size(400, 300)).Size);
+        }
+
+        [Fact]
+        public void ZoomRateModeKeepsTheRateAsSet() {
+            this.document.SetZoomMode(ZoomMode.ZoomRate);
+            this.document.SetZoomFactor(new Size(400, 300), 2);
+            Assert.Equal(new Size(320, 160), this.document.GetScaledBitmap(new Size(400, 300)).Size);
+            this.document.SetCurrentPage(2);
+            Assert.Equal(new Size(60, 180), this.document.GetScaledBitmap(new Size(400, 300)).Size);
+        }
+
+        [Fact]
         public void ThumbnailIsCentredAndLeavesTheCurrentPage() {
             // 160x80 becomes 100x50, 25 down from the top.
             Bitmap wide = this.document.GetThumbnail(0, new Size(100, 100));
