@@ -29,7 +29,7 @@ namespace TiffViewer.Tests {
         public void OpenFileShowsFirstPageFittedAndOneThumbnailPerPage() {
             Assert.Equal(new[] { "Page 1", "Page 2", "Page 3" },
                          Enumerable.Range(0, this.list.VirtualListSize).Select(i => this.list.Items[i].Text));
-            // Page 1 is 160x80: the view's width limits it when the view is less than twice as high.
+            // Page 1 is 160x80: the smaller of the two ratios fits it into the view.
             Size size = this.picture.Size;
             double rate = Math.Min(size.Width / 160.0, size.Height / 80.0);
             Assert.Equal(new Size((int)(160 * rate), (int)(80 * rate)), this.picture.Image.Size);
