@@ -83,7 +83,6 @@ namespace TiffViewer {
                 return;
             }
             double zoomRate = (double)((ToolStripItem)sender).Tag;
-            this.m_TiffData.SetZoomMode(ZoomMode.ZoomRate);
             this.m_TiffData.SetZoomFactor(this.m_PanImageViewer.GetPictureBoxSize(), zoomRate);
             this.m_PanImageViewer.SetZoom(zoomRate);
         }

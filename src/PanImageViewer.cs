@@ -71,10 +71,16 @@ namespace TiffViewer {
                 if (m_TiffData == null){
                     return;
                 }
+                Image shown = this.m_PictureBox.Image;
+                bool isCanvas = shown != this.view;
                 // Returns the document's cached scaled page if there is one. A new one is built
                 // only after the page, zoom mode or zoom factor has changed.
                 this.view = this.m_TiffData.GetScaledBitmap(GetPictureBoxSize());
                 this.m_PictureBox.Image = this.view;
+                // A drag leaves its last canvas shown until this render replaces it.
+                if (isCanvas) {
+                    shown.Dispose();
+                }
                 // 移動距離を0にする
                 point = new Point(0, 0);
                 // Every render puts the page back at the top-left, so a drag after a page or zoom
@@ -139,7 +145,12 @@ namespace TiffViewer {
                 }
                 // Graphicオブジェクトのリソースを解放する
                 // イメージを表示する
+                Image shown = this.m_PictureBox.Image;
                 this.m_PictureBox.Image = canvas;
+                // The canvas of the previous move is no longer needed. The scaled page is kept.
+                if (shown != this.view) {
+                    shown.Dispose();
+                }
 
             } catch (System.Exception) {
             }

@@ -90,6 +90,8 @@ namespace TiffViewer{
             viewBitmap = null;
         }
         public void SetZoomFactor(Size viewerSize,double zoomRate){
+            // A fit mode would compute the rate again from the viewer size.
+            this.zoomMode = ZoomMode.ZoomRate;
             this.zoomRate = zoomRate;
             viewBitmap = null;
         }
@@ -115,11 +117,12 @@ namespace TiffViewer{
             int height = (thumSize.Height - changeHeight) / 2;
             // サムネイルの大きさで作成します。
             Bitmap canvas = new Bitmap(thumSize.Width, thumSize.Height);
-            Bitmap normalBmp = new Bitmap(imgNorm,changeWidth, changeHeight);
+            using (Bitmap normalBmp = new Bitmap(imgNorm,changeWidth, changeHeight))
             using (Graphics g = Graphics.FromImage(canvas)) {
                 // 原画像を縮小した画像を作成して元画像を中心の位置に描写します。
                 g.DrawImage(normalBmp,width, height);
             }
+            imgNorm.Dispose();
             return canvas;
         }
     }

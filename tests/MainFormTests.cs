@@ -59,6 +59,12 @@ namespace TiffViewer.Tests {
             Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(45, 30).ToArgb());
             Assert.Equal(0, canvas.GetPixel(34, 30).A);
             Assert.Equal(0, canvas.GetPixel(45, 19).A);
+            // Each move's canvas is disposed once the next move or a render replaces it.
+            this.Mouse("OnMouseMove", 1, 1);
+            Assert.Throws<ArgumentException>(() => canvas.Width);
+            canvas = (Bitmap)this.picture.Image;
+            this.Click("m_NextButton");
+            Assert.Throws<ArgumentException>(() => canvas.Width);
         }
 
         [Fact]

@@ -24,9 +24,9 @@ namespace TiffViewer.Tests {
         }
 
         [Fact]
-        public void ZoomRateModeKeepsTheRateAsSet() {
-            this.document.SetZoomMode(ZoomMode.ZoomRate);
+        public void ZoomFactorSetInAFitModeIsKeptAsSet() {
             this.document.SetZoomFactor(new Size(400, 300), 2);
+            Assert.Equal(ZoomMode.ZoomRate, this.document.CurrentZoomMode);
             Assert.Equal(new Size(320, 160), this.document.GetScaledBitmap(new Size(400, 300)).Size);
             this.document.SetCurrentPage(2);
             Assert.Equal(new Size(60, 180), this.document.GetScaledBitmap(new Size(400, 300)).Size);
