@@ -12,14 +12,14 @@ namespace TiffViewer {
         private Bitmap view; // DrawViewに表示されているウィンドウ
         public PageChangedHandler PageChanged;
                              // 移動距離を保存する
-        private Point point = new Point(0, 0);
+        private Point offset = new Point(0, 0);
         /// <summary>
-        /// Pointer position where the current drag started. The total offset in point is updated
+        /// Pointer position where the current drag started. The total offset is updated
         /// only on mouse up.
         /// </summary>
         private Point mousePoint = new Point(0, 0);
         // マウスでドラッグされているかどうかを記憶する
-        private bool cap;
+        private bool isDragging;
         public delegate void PageChangedHandler(object sender, int pageNo);
 
         public PanImageViewer() {
@@ -82,7 +82,7 @@ namespace TiffViewer {
                     shown.Dispose();
                 }
                 // 移動距離を0にする
-                point = new Point(0, 0);
+                offset = new Point(0, 0);
                 // Every render puts the page back at the top-left, so a drag after a page or zoom
                 // change starts from no offset.
                 mousePoint = new Point(0, 0);
@@ -100,7 +100,7 @@ namespace TiffViewer {
         private void OnMouseDown(object sender, MouseEventArgs e) {
             try{
                 // マウスでドラッグされていることを記憶する
-                cap = true;
+                isDragging = true;
                 // ドラッグされた最初の位置を記憶する
                 this.mousePoint = e.Location;
             } catch (System.Exception){
@@ -110,15 +110,15 @@ namespace TiffViewer {
         private void OnMouseUp(object sender, MouseEventArgs e) {
             try {
                 // Only a release that follows a press inside the PictureBox ends a drag.
-                if (cap == false) {
+                if (isDragging == false) {
                     return;
                 }
-                cap = false;
+                isDragging = false;
                 // Example: press at (10,10) and release at (40,25) add (30,15) to the offset.
                 int x = e.Location.X - this.mousePoint.X;
                 int y = e.Location.Y - this.mousePoint.Y;
                 // 移動距離を計算する
-                this.point = new Point(this.point.X + x, this.point.Y + y);
+                this.offset = new Point(this.offset.X + x, this.offset.Y + y);
             } catch (System.Exception){
             }
         }
@@ -126,11 +126,11 @@ namespace TiffViewer {
         // PictureBox上でマウスポインタが移動したとき
         private void OnMouseMove(object sender, MouseEventArgs e) {
             try {
-                if (cap == false) {
+                if (isDragging == false) {
                     return;
                 }
                 // The delta is measured from the drag start and added to the offset kept from
-                // earlier drags. The image follows the pointer, and point stays unchanged until
+                // earlier drags. The image follows the pointer, and offset stays unchanged until
                 // release.
                 int x = e.Location.X - this.mousePoint.X;
                 int y = e.Location.Y - this.mousePoint.Y;
@@ -141,7 +141,7 @@ namespace TiffViewer {
                     // PictureBoxのGraphicsオブジェクトに描画しても消えないように
                     // 同じ大きさのBitmapに描画して、PictureBox1.Imageプロパティをし直す
                     // 図形を描く
-                    g.DrawImage(this.view, this.point.X + x, this.point.Y + y);
+                    g.DrawImage(this.view, this.offset.X + x, this.offset.Y + y);
                 }
                 // Graphicオブジェクトのリソースを解放する
                 // イメージを表示する
