@@ -95,14 +95,14 @@ namespace TiffViewer{
             this.zoomRate = zoomRate;
             viewBitmap = null;
         }
-        public Bitmap GetThumbnail(int pageNo, Size thumSize){
+        public Bitmap GetThumbnail(int pageNo, Size thumbnailSize){
             // A separate image keeps the frame chosen here from changing the current page of
             // fullBitmap.
             Image imgNorm = Image.FromFile(fileName); //原画像読込
             imgNorm.SelectActiveFrame(FrameDimension.Page, pageNo);
             Size normSize = imgNorm.Size;
-            double xZoom = (double)normSize.Width / thumSize.Width;
-            double yZoom = (double)normSize.Height / thumSize.Height;
+            double xZoom = (double)normSize.Width / thumbnailSize.Width;
+            double yZoom = (double)normSize.Height / thumbnailSize.Height;
             // Uses the larger shrink factor so both sides fit. Example: an 800x400 page in 100x100
             // gives factors 8 and 4. With 8 the page becomes 100x50, drawn 25 down from the top.
             double zoom = xZoom;
@@ -110,17 +110,17 @@ namespace TiffViewer{
                 zoom = yZoom;
             }
             // 縮小倍率より大きさを取得します。
-            int changeWidth = (int)(normSize.Width / zoom);
-            int changeHeight = (int)(normSize.Height / zoom);
+            int scaledWidth = (int)(normSize.Width / zoom);
+            int scaledHeight = (int)(normSize.Height / zoom);
             // 大きさを画像の中心になるように左端と上端を取得します。
-            int width = (thumSize.Width - changeWidth) / 2;
-            int height = (thumSize.Height - changeHeight) / 2;
+            int left = (thumbnailSize.Width - scaledWidth) / 2;
+            int top = (thumbnailSize.Height - scaledHeight) / 2;
             // サムネイルの大きさで作成します。
-            Bitmap canvas = new Bitmap(thumSize.Width, thumSize.Height);
-            using (Bitmap normalBmp = new Bitmap(imgNorm,changeWidth, changeHeight))
+            Bitmap canvas = new Bitmap(thumbnailSize.Width, thumbnailSize.Height);
+            using (Bitmap normalBmp = new Bitmap(imgNorm,scaledWidth, scaledHeight))
             using (Graphics g = Graphics.FromImage(canvas)) {
                 // 原画像を縮小した画像を作成して元画像を中心の位置に描写します。
-                g.DrawImage(normalBmp,width, height);
+                g.DrawImage(normalBmp,left, top);
             }
             imgNorm.Dispose();
             return canvas;
