@@ -82,7 +82,7 @@ namespace TiffViewer{
         public void SetCurrentPage(int pageNo){
             this.currentPageNo = pageNo;
             // 指定したページに切り替える
-            int current = fullBitmap.SelectActiveFrame(FrameDimension.Page, pageNo);
+            fullBitmap.SelectActiveFrame(FrameDimension.Page, pageNo);
             viewBitmap = null;
         }
         public void SetZoomMode(ZoomMode zoomMode){
