@@ -63,6 +63,6 @@ namespace TiffViewer {
 
         private ListView m_ListView;
         private ImageList m_ImageList;
-        private Dictionary<int, int> dict = new Dictionary<int, int>();
+        private Dictionary<int, int> imageIndexOfPage = new Dictionary<int, int>();
     }
 }

@@ -35,9 +35,9 @@ namespace TiffViewer {
             this.m_ListView.VirtualListSize = 0;
             // 画像もクリア
             this.m_ImageList.Images.Clear();
-            // dict maps page index to image list index. It is cleared together with the image list
+            // imageIndexOfPage is cleared together with the image list
             // so the two indexes stay matched.
-            this.dict.Clear();
+            this.imageIndexOfPage.Clear();
             // データを再読み込みする
             this.m_ListView.VirtualListSize = data.PageCount;
         }
@@ -51,15 +51,15 @@ namespace TiffViewer {
             int i = e.ItemIndex;
             // A thumbnail is built only the first time a page is requested. Example: if pages 5
             // and then 0 are requested, they get image slots 0 and 1.
-            if (!dict.ContainsKey(i)) {
-                Bitmap bmap = this.tiffData.GetThumbnail(i, new Size(100, 100));
+            if (!imageIndexOfPage.ContainsKey(i)) {
+                Bitmap thumbnail = this.tiffData.GetThumbnail(i, new Size(100, 100));
                 // サムネイルを配列管理しているイメージリストに追加
-                int ii = this.m_ImageList.Images.Count;
-                m_ImageList.Images.Add(bmap);
-                dict[i] = ii;
+                int imageIndex = this.m_ImageList.Images.Count;
+                m_ImageList.Images.Add(thumbnail);
+                imageIndexOfPage[i] = imageIndex;
             }
             // リストアイテムを作成
-            e.Item = new ListViewItem("Page " + (i + 1).ToString(), dict[i]);
+            e.Item = new ListViewItem("Page " + (i + 1).ToString(), imageIndexOfPage[i]);
         }
         /// <summary>
         /// ナビゲーションボタン押した時に実行する処理
