@@ -52,7 +52,7 @@ namespace TiffViewer {
             // A thumbnail is built only the first time a page is requested. Example: if pages 5
             // and then 0 are requested, they get image slots 0 and 1.
             if (!imageIndexOfPage.ContainsKey(i)) {
-                Bitmap thumbnail = this.tiffData.GetThumbnail(i, new Size(100, 100));
+                Bitmap thumbnail = this.tiffData.GetThumbnail(i, this.m_ImageList.ImageSize);
                 // サムネイルを配列管理しているイメージリストに追加
                 int imageIndex = this.m_ImageList.Images.Count;
                 m_ImageList.Images.Add(thumbnail);
