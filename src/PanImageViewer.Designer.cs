@@ -44,12 +44,12 @@ namespace TiffViewer {
             this.m_PictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnMouseMove);
             this.m_PictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnMouseUp);
             // 
-            // ImageViewer
+            // PanImageViewer
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.m_PictureBox);
-            this.Name = "ImageViewer";
+            this.Name = "PanImageViewer";
             this.Size = new System.Drawing.Size(420, 241);
             ((System.ComponentModel.ISupportInitialize)(this.m_PictureBox)).EndInit();
             this.ResumeLayout(false);

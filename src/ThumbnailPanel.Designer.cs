@@ -48,13 +48,13 @@ namespace TiffViewer {
             this.m_ImageList.ImageSize = new System.Drawing.Size(100, 100);
             this.m_ImageList.TransparentColor = System.Drawing.Color.Transparent;
             // 
-            // PageLevelView
+            // ThumbnailPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.m_ListView);
             this.Location = new System.Drawing.Point(10, 0);
-            this.Name = "PageLevelView";
+            this.Name = "ThumbnailPanel";
             this.Size = new System.Drawing.Size(150, 402);
             this.ResumeLayout(false);
         }
